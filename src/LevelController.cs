@@ -1,0 +1,139 @@
+using UnityEngine;
+using System.Collections;
+[System.Serializable]
+public class LevelController : MonoBehaviour
+{
+	public int Level;
+	public bool HasSwapped;
+	public Material BoxMaterial;
+	public bool HasCheckpoint;
+	public virtual void Start()
+	{
+		Level = 1;
+		HasSwapped = false;
+		StartCoroutine(IsLevelSwap());
+	}
+
+	/// <summary>
+	/// The level setup runs once per level change, because IsLevelSwap clears HasSwapped.
+	/// </summary>
+	public virtual void Update()
+	{
+		try
+		{
+			if (!(HasSwapped))
+			{
+				// Level 2 spawns 6 pedestals; level 1 uses the count set on the component.
+				if (Level == 2)
+				{
+					PedestalController PedScript;
+					PedScript = Camera.main.GetComponent("PedestalController") as PedestalController;
+					PedScript.PedestalAmount = 6;
+					PedScript.Start();
+				}
+				// Passing level 2 loads the win scene.
+				if (Level > 2)
+				{
+					Application.LoadLevel(4);
+				}
+				HasSwapped = true;
+			}
+			// K toggles: the first press saves the ball's position, the next restores it.
+			if (Input.GetKeyUp(KeyCode.K))
+			{
+				var playerid = InputGUI.ThePlayer.PlayerID;
+				var ConnectionString = "Server=localhost;Database=blockfield;UserID=root;Password=YOUR_DB_PASSWORD;Pooling=true;";
+				MySql.Data.MySqlClient.MySqlConnection Connection;
+				Connection = new MySql.Data.MySqlClient.MySqlConnection(ConnectionString);
+				Connection.Open();
+				MySql.Data.MySqlClient.MySqlCommand Command = null;
+				if (!(HasCheckpoint))
+				{
+					Command = new MySql.Data.MySqlClient.MySqlCommand("UPDATE scores SET PosX = ?PosX, PosY = ?PosY WHERE ID = ?ID;", Connection);
+					MySql.Data.MySqlClient.MySqlParameter PosXParameter = null;
+					MySql.Data.MySqlClient.MySqlParameter PosYParameter = null;
+					MySql.Data.MySqlClient.MySqlParameter IDParameter = null;
+					PosXParameter = Command.Parameters.AddWithValue("?PosX", GameObject.FindWithTag("Ball").transform.position.x);
+					PosYParameter = Command.Parameters.AddWithValue("?PosY", GameObject.FindWithTag("Ball").transform.position.y);
+					IDParameter = Command.Parameters.AddWithValue("?ID", playerid);
+					Command.ExecuteNonQuery();
+					Connection.Close();
+					Connection.Dispose();
+					HasCheckpoint = true;
+				}
+				else
+				{
+					Command = new MySql.Data.MySqlClient.MySqlCommand("SELECT * FROM blockfield.scores WHERE ID = ?ID;", Connection);
+					MySql.Data.MySqlClient.MySqlParameter IDParamter = null;
+					IDParamter = Command.Parameters.AddWithValue("?ID", playerid);
+					MySql.Data.MySqlClient.MySqlDataReader DataReader;
+					DataReader = Command.ExecuteReader();
+					while (DataReader.Read())
+					{
+						int PositionX;
+						int PositionY;
+						// Stored coordinates are rounded to whole numbers on restore, e.g. 3.7
+						// comes back as 4.
+						PositionX = System.Convert.ToInt32(DataReader["PosX"]);
+						PositionY = System.Convert.ToInt32(DataReader["PosY"]);
+						GameObject.FindWithTag("Ball").transform.position = new Vector3(PositionX, PositionY, 5);
+						break;
+					}
+					Connection.Close();
+					Connection.Dispose();
+					HasCheckpoint = false;
+				}
+			}
+		}
+		catch (System.Exception)
+		{
+		}
+	}
+
+	/// <summary>
+	/// Every 0.1 s, checks whether every box uses BoxMaterial; if so, clears the field and goes up
+	/// a level.
+	/// </summary>
+	public virtual IEnumerator IsLevelSwap()
+	{
+		while (true)
+		{
+			GameObject[] Objects = null;
+			Objects = GameObject.FindGameObjectsWithTag("Box");
+			// An empty field never counts as cleared.
+			if (Objects.Length > 0)
+			{
+				var AllGreen = true;
+				var EnumeratorOp = Objects;
+				foreach (GameObject ua in EnumeratorOp)
+				{
+					if (BoxMaterial != ua.renderer.sharedMaterial)
+					{
+						AllGreen = false;
+					}
+				}
+				if (AllGreen)
+				{
+					var EnumeratorOp2 = Objects;
+					foreach (GameObject ua in EnumeratorOp2)
+					{
+						Destroy(ua.gameObject);
+					}
+					GameObject[] Pedestals = null;
+					Pedestals = GameObject.FindGameObjectsWithTag("Pedestal");
+					var EnumeratorOp3 = Pedestals;
+					foreach (GameObject ua in EnumeratorOp3)
+					{
+						Destroy(ua.gameObject);
+					}
+					HasSwapped = false;
+					// A checkpoint from the finished level is dropped so K saves first on the new
+					// one.
+					HasCheckpoint = false;
+					Level += 1;
+				}
+			}
+			yield return new WaitForSeconds(0.1f);
+		}
+	}
+}
