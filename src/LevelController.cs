@@ -70,12 +70,10 @@ public class LevelController : MonoBehaviour
 					DataReader = Command.ExecuteReader();
 					while (DataReader.Read())
 					{
-						int PositionX;
-						int PositionY;
-						// Stored coordinates are rounded to whole numbers on restore, e.g. 3.7
-						// comes back as 4.
-						PositionX = System.Convert.ToInt32(DataReader["PosX"]);
-						PositionY = System.Convert.ToInt32(DataReader["PosY"]);
+						float PositionX;
+						float PositionY;
+						PositionX = System.Convert.ToSingle(DataReader["PosX"]);
+						PositionY = System.Convert.ToSingle(DataReader["PosY"]);
 						GameObject.FindWithTag("Ball").transform.position = new Vector3(PositionX, PositionY, 5);
 						break;
 					}
