@@ -194,14 +194,16 @@ public class GameTests
 	[Fact]
 	public void TopScoresListsTheTenHighestFirstAndBackLoadsTheMenu()
 	{
-		var Expected = new List<string>();
 		for (var ii = 0; ii <= 10; ii++)
 		{
 			new Player("P" + ii, ii).Save();
-			Expected.Insert(0, "label " + ii);
-			Expected.Insert(0, "label " + (11 - ii) + ". P" + ii);
 		}
-		Expected.RemoveRange(20, 2);
+		var Expected = new List<string>();
+		for (var ii = 10; ii > 0; ii--)
+		{
+			Expected.Add("label " + (11 - ii) + ". P" + ii);
+			Expected.Add("label " + ii);
+		}
 		Expected.Add("button Back");
 		Play("click Top Scores", "");
 		Assert.Equal(Expected, GUI.Drawn);
