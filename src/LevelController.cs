@@ -19,6 +19,7 @@ public class LevelController : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
+		MySql.Data.MySqlClient.MySqlConnection Connection = null;
 		try
 		{
 			if (!(HasSwapped))
@@ -43,7 +44,6 @@ public class LevelController : MonoBehaviour
 			{
 				var playerid = InputGUI.ThePlayer.PlayerID;
 				var ConnectionString = "Server=localhost;Database=blockfield;UserID=root;Password=YOUR_DB_PASSWORD;Pooling=true;";
-				MySql.Data.MySqlClient.MySqlConnection Connection;
 				Connection = new MySql.Data.MySqlClient.MySqlConnection(ConnectionString);
 				Connection.Open();
 				MySql.Data.MySqlClient.MySqlCommand Command = null;
@@ -57,8 +57,6 @@ public class LevelController : MonoBehaviour
 					PosYParameter = Command.Parameters.AddWithValue("?PosY", GameObject.FindWithTag("Ball").transform.position.y);
 					IDParameter = Command.Parameters.AddWithValue("?ID", playerid);
 					Command.ExecuteNonQuery();
-					Connection.Close();
-					Connection.Dispose();
 					HasCheckpoint = true;
 				}
 				else
@@ -77,14 +75,21 @@ public class LevelController : MonoBehaviour
 						GameObject.FindWithTag("Ball").transform.position = new Vector3(PositionX, PositionY, 5);
 						break;
 					}
-					Connection.Close();
-					Connection.Dispose();
 					HasCheckpoint = false;
 				}
 			}
 		}
-		catch (System.Exception)
+		catch (System.Exception e)
 		{
+			Debug.Log(e.ToString());
+		}
+		finally
+		{
+			if (Connection != null)
+			{
+				Connection.Close();
+				Connection.Dispose();
+			}
 		}
 	}
 

@@ -63,13 +63,16 @@ public class Player : Connection
 				ID_Parameter = Command.Parameters.AddWithValue("?ID", PlayerID);
 				Command.ExecuteNonQuery();
 			}
-			((MySql.Data.MySqlClient.MySqlConnection)DbConnection).Close();
-			((MySql.Data.MySqlClient.MySqlConnection)DbConnection).Dispose();
 		}
 		catch (System.Exception e)
 		{
 			// Database errors are only logged, so the game goes on with an unsaved score.
 			Debug.Log(e.ToString());
+		}
+		finally
+		{
+			((MySql.Data.MySqlClient.MySqlConnection)DbConnection).Close();
+			((MySql.Data.MySqlClient.MySqlConnection)DbConnection).Dispose();
 		}
 	}
 

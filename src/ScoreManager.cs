@@ -23,13 +23,16 @@ public class ScoreManager : Connection
 				ThePlayer = new Player(((MySql.Data.MySqlClient.MySqlDataReader) DataReader)["PlayerName"].ToString(), int.Parse(((MySql.Data.MySqlClient.MySqlDataReader) DataReader)["PlayerScore"].ToString()));
 				((UnityScript.Lang.Array) Players).Add(ThePlayer);
 			}
-			((MySql.Data.MySqlClient.MySqlConnection) DbConnection).Close();
-			((MySql.Data.MySqlClient.MySqlConnection) DbConnection).Dispose();
 			return Players;
 		}
 		catch (System.Exception e)
 		{
 			Debug.Log(e.ToString());
+		}
+		finally
+		{
+			((MySql.Data.MySqlClient.MySqlConnection) DbConnection).Close();
+			((MySql.Data.MySqlClient.MySqlConnection) DbConnection).Dispose();
 		}
 		return null;
 	}
