@@ -10,10 +10,9 @@ public class BallController : MonoBehaviour
 			GameObject[] BallArray = null;
 			// Clears every existing ball first, so only one ball is ever in play after this runs.
 			BallArray = GameObject.FindGameObjectsWithTag("Ball");
-			var EnumeratorOp = BallArray;
-			foreach (GameObject ua in EnumeratorOp)
+			foreach (GameObject ThisBall in BallArray)
 			{
-				Destroy(ua.gameObject);
+				Destroy(ThisBall);
 			}
 			float XPosition;
 			float YPosition;

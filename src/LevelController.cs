@@ -107,27 +107,24 @@ public class LevelController : MonoBehaviour
 			if (Objects.Length > 0)
 			{
 				var AllGreen = true;
-				var EnumeratorOp = Objects;
-				foreach (GameObject ua in EnumeratorOp)
+				foreach (GameObject ThisBox in Objects)
 				{
-					if (BoxMaterial != ua.renderer.sharedMaterial)
+					if (BoxMaterial != ThisBox.renderer.sharedMaterial)
 					{
 						AllGreen = false;
 					}
 				}
 				if (AllGreen)
 				{
-					var EnumeratorOp2 = Objects;
-					foreach (GameObject ua in EnumeratorOp2)
+					foreach (GameObject ThisBox in Objects)
 					{
-						Destroy(ua.gameObject);
+						Destroy(ThisBox);
 					}
 					GameObject[] Pedestals = null;
 					Pedestals = GameObject.FindGameObjectsWithTag("Pedestal");
-					var EnumeratorOp3 = Pedestals;
-					foreach (GameObject ua in EnumeratorOp3)
+					foreach (GameObject ThisPedestal in Pedestals)
 					{
-						Destroy(ua.gameObject);
+						Destroy(ThisPedestal);
 					}
 					HasSwapped = false;
 					// A checkpoint from the finished level is dropped so K saves first on the new

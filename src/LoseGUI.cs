@@ -8,10 +8,9 @@ public class LoseGUI : MonoBehaviour
 		// Balls may still be present when this scene loads, so they are destroyed here.
 		GameObject[] BallArray = null;
 		BallArray = GameObject.FindGameObjectsWithTag("Ball");
-		var EnumeratorOp = BallArray;
-		foreach (GameObject ua in EnumeratorOp)
+		foreach (GameObject ThisBall in BallArray)
 		{
-			Destroy(ua.gameObject);
+			Destroy(ThisBall);
 		}
 	}
 

@@ -8,9 +8,9 @@ public class MainMenuScript : MonoBehaviour
 		// Clears any ball still present when the menu loads.
 		GameObject[] BallArray = null;
 		BallArray = GameObject.FindGameObjectsWithTag("Ball");
-		foreach (GameObject ua in BallArray)
+		foreach (GameObject ThisBall in BallArray)
 		{
-			Destroy(ua.gameObject);
+			Destroy(ThisBall);
 		}
 	}
 

@@ -20,12 +20,11 @@ public class TopScoreGUI : MonoBehaviour
 		GUI.skin = Skin;
 		var PlayerPosition = 0;
 		// A failed query leaves ScoreList null, so the list is empty or the loop fails.
-		var EnumeratorOp = ScoreList;
-		var EnumeratorOp2 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(EnumeratorOp);
-		while (EnumeratorOp2.MoveNext())
+		var PlayerEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(ScoreList);
+		while (PlayerEnumerator.MoveNext())
 		{
 			Player pPlayer;
-			pPlayer = (Player) EnumeratorOp2.Current;
+			pPlayer = (Player) PlayerEnumerator.Current;
 			PlayerPosition += 1;
 			// Rows are 30 pixels apart; the first sits 20 pixels below screen centre.
 			GUI.Label(new Rect(Screen.width / 2 - 100, Screen.height / 2 + 30 * PlayerPosition - 50, 200, 30), "" + PlayerPosition + ". " + pPlayer.Name);

@@ -11,9 +11,9 @@ public class TransparentBallBehavior : MonoBehaviour
 		// Re-applied every frame so boxes spawned later are also passed through.
 		GameObject[] BoxArray = null;
 		BoxArray = GameObject.FindGameObjectsWithTag("Box");
-		foreach (GameObject ua in BoxArray)
+		foreach (GameObject ThisBox in BoxArray)
 		{
-			Physics.IgnoreCollision(collider, ua.gameObject.collider);
+			Physics.IgnoreCollision(collider, ThisBox.collider);
 		}
 		// The x and y of the mouse are mapped separately, each through the screen's origin.
 		var TMP2 = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, 0, 0)).x;

@@ -8,10 +8,9 @@ public class WinGUI : MonoBehaviour
 		// Clears any ball still present when this scene loads.
 		GameObject[] BallArray = null;
 		BallArray = GameObject.FindGameObjectsWithTag("Ball");
-		var EnumeratorOp = BallArray;
-		foreach (GameObject ua in EnumeratorOp)
+		foreach (GameObject ThisBall in BallArray)
 		{
-			Destroy(ua.gameObject);
+			Destroy(ThisBall);
 		}
 	}
 
