@@ -50,20 +50,16 @@ public class LevelController : MonoBehaviour
 				if (!(HasCheckpoint))
 				{
 					Command = new MySql.Data.MySqlClient.MySqlCommand("UPDATE scores SET PosX = ?PosX, PosY = ?PosY WHERE ID = ?ID;", Connection);
-					MySql.Data.MySqlClient.MySqlParameter PosXParameter = null;
-					MySql.Data.MySqlClient.MySqlParameter PosYParameter = null;
-					MySql.Data.MySqlClient.MySqlParameter IDParameter = null;
-					PosXParameter = Command.Parameters.AddWithValue("?PosX", GameObject.FindWithTag("Ball").transform.position.x);
-					PosYParameter = Command.Parameters.AddWithValue("?PosY", GameObject.FindWithTag("Ball").transform.position.y);
-					IDParameter = Command.Parameters.AddWithValue("?ID", playerid);
+					Command.Parameters.AddWithValue("?PosX", GameObject.FindWithTag("Ball").transform.position.x);
+					Command.Parameters.AddWithValue("?PosY", GameObject.FindWithTag("Ball").transform.position.y);
+					Command.Parameters.AddWithValue("?ID", playerid);
 					Command.ExecuteNonQuery();
 					HasCheckpoint = true;
 				}
 				else
 				{
 					Command = new MySql.Data.MySqlClient.MySqlCommand("SELECT * FROM blockfield.scores WHERE ID = ?ID;", Connection);
-					MySql.Data.MySqlClient.MySqlParameter IDParamter = null;
-					IDParamter = Command.Parameters.AddWithValue("?ID", playerid);
+					Command.Parameters.AddWithValue("?ID", playerid);
 					MySql.Data.MySqlClient.MySqlDataReader DataReader;
 					DataReader = Command.ExecuteReader();
 					while (DataReader.Read())

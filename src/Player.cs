@@ -43,13 +43,10 @@ public class Player : Connection
 			if (PlayerID == 0)
 			{
 				Command = new MySql.Data.MySqlClient.MySqlCommand("INSERT INTO scores (ID, PlayerName, PlayerScore) VALUES (?ID, ?PlayerName, ?PlayerScore);", (MySql.Data.MySqlClient.MySqlConnection)DbConnection);
-				MySql.Data.MySqlClient.MySqlParameter ID_Parameter = null;
-				MySql.Data.MySqlClient.MySqlParameter PlayerName_Parameter = null;
-				MySql.Data.MySqlClient.MySqlParameter Score_Parameter = null;
 				// A null ID lets the database assign the key, read back through LastInsertedId.
-				ID_Parameter = Command.Parameters.AddWithValue("?ID", null);
-				PlayerName_Parameter = Command.Parameters.AddWithValue("?PlayerName", Name);
-				Score_Parameter = Command.Parameters.AddWithValue("?PlayerScore", Score);
+				Command.Parameters.AddWithValue("?ID", null);
+				Command.Parameters.AddWithValue("?PlayerName", Name);
+				Command.Parameters.AddWithValue("?PlayerScore", Score);
 				Command.ExecuteNonQuery();
 				// Setting the ID here makes every later Save an update, not a new row.
 				PlayerID = (int) Command.LastInsertedId;
@@ -57,10 +54,8 @@ public class Player : Connection
 			else
 			{
 				Command = new MySql.Data.MySqlClient.MySqlCommand("UPDATE scores SET PlayerScore = ?PlayerScore WHERE ID = ?ID;", (MySql.Data.MySqlClient.MySqlConnection)DbConnection);
-				MySql.Data.MySqlClient.MySqlParameter Score_Parameter = null;
-				MySql.Data.MySqlClient.MySqlParameter ID_Parameter = null;
-				Score_Parameter = Command.Parameters.AddWithValue("?PlayerScore", Score);
-				ID_Parameter = Command.Parameters.AddWithValue("?ID", PlayerID);
+				Command.Parameters.AddWithValue("?PlayerScore", Score);
+				Command.Parameters.AddWithValue("?ID", PlayerID);
 				Command.ExecuteNonQuery();
 			}
 		}
