@@ -33,9 +33,8 @@ public class BallBehaviour : MonoBehaviour
 				InputGUI.ThePlayer.Save();
 			}
 			// Moves the hit box to z 6, out of the play plane at z 5.
-			var XBound = 6;
 			var TMP = otherObject.gameObject.transform.position;
-			TMP.z = XBound;
+			TMP.z = 6;
 			otherObject.gameObject.transform.position = TMP;
 		}
 	}

@@ -11,13 +11,11 @@ public class LockRotationBehavior : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		var XValue = 0;
 		var TMP = transform.rotation;
-		TMP.y = XValue;
+		TMP.y = 0;
 		transform.rotation = TMP;
-		var YValue = 0;
 		var TMP2 = transform.rotation;
-		TMP2.x = YValue;
+		TMP2.x = 0;
 		transform.rotation = TMP2;
 	}
 }

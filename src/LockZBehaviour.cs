@@ -9,9 +9,8 @@ public class LockZBehaviour : MonoBehaviour
 	public virtual void Update()
 	{
 		// Pins the object to z 5, the plane the ball and boxes move in.
-		var CameraPosition = 5;
 		var TMP = transform.position;
-		TMP.z = CameraPosition;
+		TMP.z = 5;
 		transform.position = TMP;
 	}
 }

@@ -16,13 +16,13 @@ public class TransparentBallBehavior : MonoBehaviour
 			Physics.IgnoreCollision(collider, ThisBox.collider);
 		}
 		// The x and y of the mouse are mapped separately, each through the screen's origin.
-		var TMP2 = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, 0, 0)).x;
+		var MouseX = Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, 0, 0)).x;
 		var TMP = transform.position;
-		TMP.x = TMP2;
+		TMP.x = MouseX;
 		transform.position = TMP;
-		var TMP4 = Camera.main.ScreenToWorldPoint(new Vector3(0, Input.mousePosition.y, 0)).y;
+		var MouseY = Camera.main.ScreenToWorldPoint(new Vector3(0, Input.mousePosition.y, 0)).y;
 		var TMP3 = transform.position;
-		TMP3.y = TMP4;
+		TMP3.y = MouseY;
 		transform.position = TMP3;
 	}
 }
