@@ -5,7 +5,7 @@ public class TopPlaneBehaviour : MonoBehaviour
 	public float TopMost;
 	public virtual void Start()
 	{
-		// World x of the top screen edge's y.
+		// World y of the top screen edge.
 		TopMost = Camera.main.ScreenToWorldPoint(new Vector3(0, Screen.height, 0)).y;
 		var TMP = transform.position;
 		TMP.y = TopMost;
