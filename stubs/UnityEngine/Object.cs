@@ -59,7 +59,6 @@ namespace UnityEngine
 			AddComponent<Transform>();
 		}
 
-		public GameObject gameObject => this;
 		public Transform transform => (Transform) GetComponent(typeof(Transform));
 		public Rigidbody rigidbody => (Rigidbody) GetComponent(typeof(Rigidbody));
 		public Renderer renderer => (Renderer) GetComponent(typeof(Renderer));
